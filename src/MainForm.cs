@@ -228,9 +228,10 @@ namespace DoxygenHtmlPostProcessor
             fileList.Clear();
             fileList.AddRange(Directory.GetFiles(htmlFolder, "*.html"));
             imgList.Clear();
-            // Only png files from the pict folder are listed here, so jpg and gif references in
-            // the pages keep their old paths.
+            // The png, jpg and gif files of the pict folder, as the moving step lists them.
             imgList.AddRange(Directory.GetFiles(pictFolder, "*.png"));
+            imgList.AddRange(Directory.GetFiles(pictFolder, "*.jpg"));
+            imgList.AddRange(Directory.GetFiles(pictFolder, "*.gif"));
 
             foreach (string itemhtml in fileList)
             {

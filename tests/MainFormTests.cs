@@ -51,9 +51,9 @@ namespace DoxygenHtmlPostProcessor.Tests
                 "<link href=\"doxygen.css\"><img src=\"ftv2node.png\"><a href=\"main.html\">Main</a>");
             File.WriteAllText(Path.Combine(m_root, "main.html"),
                 "<link href=\"doxygen.css\"><link href=\"tabs.css\"><img src=\"doxygen.png\">" +
-                "<img src=\"tab_b.gif\"><img src=\"class_foo.png\">");
+                "<img src=\"tab_b.gif\"><img src=\"class_foo.png\"><img src=\"photo.jpg\"><img src=\"anim.gif\">");
             foreach (string name in new[] { "doxygen.css", "tabs.css", "doxygen.png", "ftv2node.png", "tab_b.gif",
-                "class_foo.png", "class_foo.map", "class_foo.md5" })
+                "class_foo.png", "class_foo.map", "class_foo.md5", "photo.jpg", "anim.gif" })
             {
                 File.WriteAllText(Path.Combine(m_root, name), name);
             }
@@ -64,14 +64,14 @@ namespace DoxygenHtmlPostProcessor.Tests
             Assert.Equal(new[] { "main.html", "tree.html" }, Names(Path.Combine(m_root, "html")));
             Assert.Equal(new[] { "doxygen.css", "doxygen.png", "ftv2node.png", "tab_b.gif", "tabs.css" },
                 Names(Path.Combine(m_root, "template")));
-            Assert.Equal(new[] { "class_foo.map", "class_foo.md5", "class_foo.png" },
+            Assert.Equal(new[] { "anim.gif", "class_foo.map", "class_foo.md5", "class_foo.png", "photo.jpg" },
                 Names(Path.Combine(m_root, "pict")));
             Assert.Equal("<frameset><frame src=\"html/tree.html\"><frame src=\"html/main.html\"></frameset>",
                 File.ReadAllText(Path.Combine(m_root, "index.html")));
             Assert.Equal("<link href=\"../template/doxygen.css\"><img src=\"../template/ftv2node.png\"><a href=\"main.html\">Main</a>",
                 File.ReadAllText(Path.Combine(m_root, "html", "tree.html")));
             Assert.Equal("<link href=\"../template/doxygen.css\"><link href=\"../template/tabs.css\"><img src=\"../template/doxygen.png\">" +
-                "<img src=\"../template/tab_b.gif\"><img src=\"../pict/class_foo.png\">",
+                "<img src=\"../template/tab_b.gif\"><img src=\"../pict/class_foo.png\"><img src=\"../pict/photo.jpg\"><img src=\"../pict/anim.gif\">",
                 File.ReadAllText(Path.Combine(m_root, "html", "main.html")));
             // 16 listed template images, 3 of them present.
             Assert.Equal(13, log.Split('\n').Count(line => line.StartsWith("cannot find ")));
