@@ -57,14 +57,21 @@ namespace DoxygenHtmlPostProcessor
         }
 
         /// <summary>
-        /// Process runs on the UI thread. The buttons are disabled for its duration, but an
-        /// exception inside Process leaves them disabled.
+        /// Process runs on the UI thread. The buttons are disabled for its duration. An
+        /// exception inside Process is logged in the output box and the buttons come back.
         /// </summary>
         private void buttonGo_Click(object sender, EventArgs e)
         {
             this.buttonGo.Enabled = false;
             this.buttonQuit.Enabled = false;
-            Process();
+            try
+            {
+                Process();
+            }
+            catch (Exception ex)
+            {
+                textBoxOutput.AppendText(ex.Message + Environment.NewLine);
+            }
             this.buttonGo.Enabled = true;
             this.buttonQuit.Enabled = true;
         }

@@ -101,6 +101,26 @@ namespace DoxygenHtmlPostProcessor.Tests
         }
 
         [Fact]
+        public void Go_WhenAMoveFails_LogsTheErrorAndEnablesTheButtonsAgain()
+        {
+            Directory.CreateDirectory(Path.Combine(m_root, "pict"));
+            File.WriteAllText(Path.Combine(m_root, "pict", "class_foo.png"), "old");
+            File.WriteAllText(Path.Combine(m_root, "class_foo.png"), "new");
+            MainForm form = new MainForm();
+            form.Show();
+            form.Controls["textBoxHTMLFolder"].Text = m_root;
+
+            ((Button)form.Controls["buttonGo"]).PerformClick();
+
+            string log = form.Controls["textBoxOutput"].Text;
+            Assert.Contains("class_foo.png", log);
+            Assert.DoesNotContain("---- End! ----", log);
+            Assert.True(form.Controls["buttonGo"].Enabled);
+            Assert.True(form.Controls["buttonQuit"].Enabled);
+            form.Close();
+        }
+
+        [Fact]
         public void Browse_PutsThePickedFolderInTheTextBox()
         {
             MainForm form = new MainForm();
