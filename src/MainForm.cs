@@ -186,10 +186,9 @@ namespace DoxygenHtmlPostProcessor
                 StreamReader sr = new StreamReader(rootFolder + "\\index.html");
                 string fileText = sr.ReadToEnd();
 
-                // Plain text replace, so every occurrence changes, not only links. Running the
-                // tool twice on the same folder turns html/tree.html into html/html/tree.html.
-                fileText = fileText.Replace("tree.html", htmlFolderName + "/tree.html");
-                fileText = fileText.Replace("main.html", htmlFolderName + "/main.html");
+                // Only quoted names change, so html/tree.html of an earlier run stays as it is.
+                fileText = fileText.Replace("\"tree.html", "\"" + htmlFolderName + "/tree.html");
+                fileText = fileText.Replace("\"main.html", "\"" + htmlFolderName + "/main.html");
 
                 sr.Close();
                 StreamWriter sw = new StreamWriter(rootFolder + "\\index.html");
@@ -215,14 +214,14 @@ namespace DoxygenHtmlPostProcessor
 
                 // The html folder sits one level below the root, so references climb back with
                 // "../" before entering the template folder.
-                fileText = fileText.Replace("doxygen.css", "../" + templateFolderName + "/doxygen.css");
-                fileText = fileText.Replace("tabs.css", "../" + templateFolderName + "/tabs.css");
+                fileText = fileText.Replace("\"doxygen.css", "\"../" + templateFolderName + "/doxygen.css");
+                fileText = fileText.Replace("\"tabs.css", "\"../" + templateFolderName + "/tabs.css");
 
                 foreach (string itemimg in m_templateImg)
                 {
-                    // Matching is by bare file name anywhere in the text. A name that contains
-                    // another listed name, or text already rewritten, gets prefixed again.
-                    fileText = fileText.Replace(itemimg, "../" + templateFolderName + "/" + itemimg);
+                    // Matching is by the file name right after a quote, so a longer name that
+                    // ends in it, or a path already rewritten, stays as it is.
+                    fileText = fileText.Replace("\"" + itemimg, "\"../" + templateFolderName + "/" + itemimg);
                 }
 
                 StreamWriter sw = new StreamWriter(item);
@@ -249,7 +248,7 @@ namespace DoxygenHtmlPostProcessor
                 foreach (string itemimg in imgList)
                 {
                     FileInfo fileinfo = new FileInfo(itemimg);
-                    fileText = fileText.Replace(fileinfo.Name, "../" + pictFolderName + "/" + fileinfo.Name);
+                    fileText = fileText.Replace("\"" + fileinfo.Name, "\"../" + pictFolderName + "/" + fileinfo.Name);
                 }
 
                 StreamWriter sw = new StreamWriter(itemhtml);
