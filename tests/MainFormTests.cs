@@ -24,14 +24,23 @@ namespace DoxygenHtmlPostProcessor.Tests
         }
 
         /// <summary>
-        /// Types the folder into the form, presses GO ! and returns what the output box shows.
+        /// Shows a new form, types the folder into it and presses GO !.
         /// </summary>
-        private static string RunGo(string folder)
+        private static MainForm PressGo(string folder)
         {
             MainForm form = new MainForm();
             form.Show();
             form.Controls["textBoxHTMLFolder"].Text = folder;
             ((Button)form.Controls["buttonGo"]).PerformClick();
+            return form;
+        }
+
+        /// <summary>
+        /// Presses GO ! on the folder and returns what the output box shows.
+        /// </summary>
+        private static string RunGo(string folder)
+        {
+            MainForm form = PressGo(folder);
             string log = form.Controls["textBoxOutput"].Text;
             form.Close();
             return log;
@@ -106,11 +115,7 @@ namespace DoxygenHtmlPostProcessor.Tests
             Directory.CreateDirectory(Path.Combine(m_root, "pict"));
             File.WriteAllText(Path.Combine(m_root, "pict", "class_foo.png"), "old");
             File.WriteAllText(Path.Combine(m_root, "class_foo.png"), "new");
-            MainForm form = new MainForm();
-            form.Show();
-            form.Controls["textBoxHTMLFolder"].Text = m_root;
-
-            ((Button)form.Controls["buttonGo"]).PerformClick();
+            MainForm form = PressGo(m_root);
 
             string log = form.Controls["textBoxOutput"].Text;
             Assert.Contains("class_foo.png", log);
